@@ -28,7 +28,11 @@ namespace CalvaLix
         }
         protected void btnLogin_Click(object sender, EventArgs e)
         {
-     
+            if (FormsAuthentication.Authenticate(TextBoxUsername.Text, TextBoxPassword.Text))
+            {
+                FormsAuthentication.SetAuthCookie(TextBoxUsername.Text, false);
+                Response.Redirect("~/formKalaShow.aspx");
+            }
         }
 
         protected void BtnKalaLoad_Click(object sender, EventArgs e)
