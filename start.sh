@@ -25,7 +25,8 @@ sql() { su postgres -c "psql -qtAc \"$1\""; }
     sql "CREATE DATABASE calvalix OWNER calvalix"
 PGPASSWORD=calvalix psql -q -h 127.0.0.1 -U calvalix -d calvalix -f src/App_Data/schema.sql
 
-if curl -s -o /dev/null "http://127.0.0.1:$PORT/api/items"; then
+up() { curl -sf -o /dev/null "http://127.0.0.1:$PORT/formLogin.aspx"; }
+if up; then
     echo "CalvaLix is already running at http://127.0.0.1:$PORT/formLogin.aspx"
     exit 0
 fi
@@ -36,7 +37,8 @@ echo $! >"$RUN_DIR/fastcgi.pid"
 sed "s|@RUN@|$RUN_DIR|g; s|@PORT@|$PORT|; s|@ROOT@|$PWD/src|; s|@FASTCGI@|$FASTCGI|" nginx.conf >"$RUN_DIR/nginx.conf"
 nginx -c "$RUN_DIR/nginx.conf"
 for _ in $(seq 60); do
-    curl -s -o /dev/null "http://127.0.0.1:$PORT/api/items" && break
+    up && break
     sleep 1
 done
+up || { echo "CalvaLix did not start: see $RUN_DIR" >&2; exit 1; }
 echo "CalvaLix is running at http://127.0.0.1:$PORT/formLogin.aspx"
