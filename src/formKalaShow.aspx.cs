@@ -64,7 +64,7 @@ namespace CalvaLix
                 // applies; filters never combine.
                 GridEXFilterCondition filter = new GridEXFilterCondition(
                 gridShowKala.RootTable.Columns["NorvanixBarcode"], ConditionOperator.Like,
-                 Input.ToString());
+                 Input);
                 gridShowKala.RootTable.FilterCondition = filter;
 
             }
@@ -82,7 +82,7 @@ namespace CalvaLix
             {
                 GridEXFilterCondition filter = new GridEXFilterCondition(
                 gridShowKala.RootTable.Columns["NorvanixBarcode"], ConditionOperator.Contains,
-                 Input.ToString());
+                 Input);
                 gridShowKala.RootTable.FilterCondition = filter;
 
             }
@@ -100,7 +100,7 @@ namespace CalvaLix
             {
                 GridEXFilterCondition filter = new GridEXFilterCondition(
                 gridShowKala.RootTable.Columns["NorvanixName"], ConditionOperator.Like,
-                 Input.ToString());
+                 Input);
                 gridShowKala.RootTable.FilterCondition = filter;
 
             }
@@ -117,7 +117,7 @@ namespace CalvaLix
             {
                 GridEXFilterCondition filter = new GridEXFilterCondition(
                 gridShowKala.RootTable.Columns["NorvanixName"], ConditionOperator.Contains,
-                 Input.ToString());
+                 Input);
                 gridShowKala.RootTable.FilterCondition = filter;
 
             }
@@ -133,7 +133,7 @@ namespace CalvaLix
             {
                 GridEXFilterCondition filter = new GridEXFilterCondition(
                 gridShowKala.RootTable.Columns["OurName"], ConditionOperator.Like,
-                 Input.ToString());
+                 Input);
                 gridShowKala.RootTable.FilterCondition = filter;
 
             }
@@ -149,7 +149,7 @@ namespace CalvaLix
             {
                 GridEXFilterCondition filter = new GridEXFilterCondition(
                 gridShowKala.RootTable.Columns["OurName"], ConditionOperator.Contains,
-                 Input.ToString());
+                 Input);
                 gridShowKala.RootTable.FilterCondition = filter;
 
             }
@@ -172,17 +172,17 @@ namespace CalvaLix
         /// </summary>
         protected void BtnBarcodeFilter_Click(object sender, EventArgs e)
         {
-            filterNorvanixBarcodeGridKalaShow(TextBoxSearch.Text.ToString());
+            filterNorvanixBarcodeGridKalaShow(TextBoxSearch.Text);
         }
  
         protected void BtnIkesnameFilter_Click(object sender, EventArgs e)
         {
-            filterNorvanixNameGridKalaShow(TextBoxSearch.Text.ToString());
+            filterNorvanixNameGridKalaShow(TextBoxSearch.Text);
         }
 
         protected void BtnOurnameFilter_Click(object sender, EventArgs e)
         {
-            filterOurNameGridKalaShow(TextBoxSearch.Text.ToString());
+            filterOurNameGridKalaShow(TextBoxSearch.Text);
         }
 
         /// <summary>
@@ -191,17 +191,17 @@ namespace CalvaLix
         /// </summary>
         protected void BtnBarcodeFilterContain_Click(object sender, EventArgs e)
         {
-            filterContainNorvanixBarcodeGridKalaShow(TextBoxSearchContain.Text.ToString());
+            filterContainNorvanixBarcodeGridKalaShow(TextBoxSearchContain.Text);
         }
 
         protected void BtnIkeanameFilterC_Click(object sender, EventArgs e)
         {
-            filterContainNorvanixNameGridKalaShow(TextBoxSearchContain.Text.ToString());
+            filterContainNorvanixNameGridKalaShow(TextBoxSearchContain.Text);
         }
 
         protected void BtnOurnameFilterC_Click(object sender, EventArgs e)
         {
-            filterContainOurNameGridKalaShow(TextBoxSearchContain.Text.ToString());
+            filterContainOurNameGridKalaShow(TextBoxSearchContain.Text);
         }
     }
 }
